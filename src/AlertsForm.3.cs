@@ -3,10 +3,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Speech.Synthesis;
 using System.Windows.Forms;
-using DevExpress.XtraGauges.Core.Model;
 using System.Xml.Serialization;
 using System.Linq;
 using System.Security.Cryptography;
+using System.Globalization;
+using System.IO;
 
 namespace GalbeRia
   {
@@ -137,7 +138,168 @@ namespace GalbeRia
     delegate void ReasonHandler(string Reason);
     delegate void StateChangedHandler(PEState CurrPEState, PEState LastPEState);
 
+    MainForm bv;
+    MainSettings cb;
+    int bw;
+    TimeZoneInfo cy;
+    AlertOptions bq;
+    SpeechSynthesizer bp = new SpeechSynthesizer();
+    bool aw, bs, bt, AreNotesToShow, flashOn;
+    string ce = "N2";
+    string cg = "", ch = "", ci = "", cj = "";
+    PEState lastState = new PEState();
+
     #endregion Local Variables
+
+    public AlertsForm(MainForm MainForm, MainSettings MainSettings, int Index, string Channel)
+      {
+      InitializeComponent();
+      bv = MainForm;
+      cb = MainSettings;
+      bw = Index;
+      this.Channel = Channel;
+      ApplySettings();
+      bq = AlertOptions.Load(OptionsFile);
+      ResetControls();
+      }
+
+    public string Channel { get; }
+
+    string OptionsFile
+      {
+      get { return Path.Combine(PEAlerts.Folder, "Alerts" + Channel + ".xml"); }
+      }
+
+    // The colour MainForm gives this alert's tab: the flash while flashing, else the state colour when ColorTabs is on
+    public Color TabColor
+      {
+      get { return flashOn && cb.FlashTabs ? SystemColors.Highlight : cb.ColorTabs ? lastState.StateColor : Color.Empty; }
+      }
+
+    // Takes the fields of one STATE line after its channel: PEState's fields in their order, the note entries last
+    public void SetPEState(string[] Fields)
+      {
+      if (Fields.Length < 25)
+        throw new FormatException("A state has 25 fields, not " + Fields.Length);
+      PEState state = new PEState();
+      state.Flag1 = bool.Parse(Fields[0]);
+      state.Text1 = Fields[1];
+      state.Number1 = int.Parse(Fields[2], CultureInfo.InvariantCulture);
+      state.Value1 = double.Parse(Fields[3], CultureInfo.InvariantCulture);
+      state.Time1 = ParseTime(Fields[4]);
+      state.Time2 = ParseTime(Fields[5]);
+      state.Time3 = ParseTime(Fields[6]);
+      state.Text2 = Fields[7];
+      state.StateColor = Fields[8] == "" ? Color.Empty : ColorTranslator.FromHtml(Fields[8]);
+      state.Text3 = Fields[9];
+      state.Flag2 = bool.Parse(Fields[10]);
+      state.Flag3 = bool.Parse(Fields[11]);
+      state.Value2 = double.Parse(Fields[12], CultureInfo.InvariantCulture);
+      state.Value3 = double.Parse(Fields[13], CultureInfo.InvariantCulture);
+      state.Flag4 = bool.Parse(Fields[14]);
+      state.Number2 = int.Parse(Fields[15], CultureInfo.InvariantCulture);
+      state.Number3 = int.Parse(Fields[16], CultureInfo.InvariantCulture);
+      state.Value4 = double.Parse(Fields[17], CultureInfo.InvariantCulture);
+      state.Value5 = double.Parse(Fields[18], CultureInfo.InvariantCulture);
+      state.Value6 = double.Parse(Fields[19], CultureInfo.InvariantCulture);
+      state.Value7 = double.Parse(Fields[20], CultureInfo.InvariantCulture);
+      state.Value8 = double.Parse(Fields[21], CultureInfo.InvariantCulture);
+      state.Value9 = double.Parse(Fields[22], CultureInfo.InvariantCulture);
+      state.Value10 = double.Parse(Fields[23], CultureInfo.InvariantCulture);
+      state.Text4 = string.Join(Environment.NewLine, Fields.Skip(24));
+      if (aw || state.IsSameAs(lastState))
+        return;
+      ShowPEState(state, lastState);
+      lastState = state.Clone();
+      if (InvokeRequired)
+        Invoke(new ReasonHandler(NewStateArrived), state.Text2);
+      else
+        NewStateArrived(state.Text2);
+      }
+
+    static DateTime ParseTime(string Text)
+      {
+      return Text == "" ? DateTime.MinValue : DateTime.ParseExact(Text, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal);
+      }
+
+    void NewStateArrived(string Reason)
+      {
+      if (!IsShowing())
+        {
+        if (bq.Audio)
+          bp.SpeakAsync(Reason);
+        if (bq.SendTop)
+          bv.Activate();
+        if (cb.FlashTabs)
+          av.Enabled = true;
+        }
+      bv.ColorTab(bw, TabColor);
+      }
+
+    // Takes the four texts of one STATUS line after its channel
+    public void SetStatus(string a, string b, string c, string d)
+      {
+      if (InvokeRequired)
+        {
+        Invoke(new MethodInvoker(() => SetStatus(a, b, c, d)));
+        return;
+        }
+      fu(a);
+      fv(b, c);
+      fw(d);
+      }
+
+    void fu(string Text)
+      {
+      cg = Text;
+      lblStatus1.Text = Text;
+      }
+
+    void fv(string Text, string Text2)
+      {
+      ch = Text;
+      ci = Text2;
+      lblStatus2.Text = Text + " " + Text2;
+      }
+
+    void fw(string Text)
+      {
+      cj = Text;
+      lblStatus3.Text = Text;
+      }
+
+    // A note entry's showTime field: 1 means the entry is shown with its time
+    bool fz(string ShowTime)
+      {
+      return ShowTime == "1";
+      }
+
+    void av_Tick(object sender, EventArgs e)
+      {
+      flashOn = !flashOn && !IsShowing();
+      av.Enabled = !IsShowing();
+      bv.ColorTab(bw, TabColor);
+      }
+
+    // MainForm calls this when the user enters this alert's tab
+    public void ActivateTab()
+      {
+      bt = true;
+      AlertsForm_Activated(this, EventArgs.Empty);
+      }
+
+    // MainForm calls this when settings change: the time zone and time formats take effect at once
+    public void ApplySettings()
+      {
+      cy = TimeZoneInfo.GetSystemTimeZones().FirstOrDefault(IsConfiguredTimeZone) ?? TimeZoneInfo.Local;
+      ShowPEState(lastState, new PEState());
+      }
+
+    public void SaveOptions()
+      {
+      SaveControls();
+      bq.Save(OptionsFile);
+      }
 
     //Determines from the Settings, if the time zone is the configured one
     bool IsConfiguredTimeZone(TimeZoneInfo x)
@@ -147,5 +309,39 @@ namespace GalbeRia
 
     static List <long> savedValues = new List <long>();
     static long lastSavedValue=-1;
+    }
+
+  // The tab's own options, kept per channel beside the settings file
+  public class AlertOptions
+    {
+    public bool Audio { get; set; }
+    public int FontSize { get; set; } = 10;
+    public string Skin { get; set; } = "";
+    public bool SendTop { get; set; }
+
+    public static AlertOptions Load(string Filename)
+      {
+      try
+        {
+        using (FileStream fs = new FileStream(Filename, FileMode.Open))
+          return (AlertOptions)new XmlSerializer(typeof(AlertOptions)).Deserialize(fs);
+        }
+      catch (Exception)
+        {
+        return new AlertOptions();
+        }
+      }
+
+    public void Save(string Filename)
+      {
+      try
+        {
+        using (StreamWriter w = new StreamWriter(Filename))
+          new XmlSerializer(typeof(AlertOptions)).Serialize(w, this);
+        }
+      catch (Exception)
+        {
+        }
+      }
     }
   }

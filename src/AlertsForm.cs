@@ -9,12 +9,9 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils;
 
 using DevExpress.XtraGauges.Win.Gauges.Linear;
-using DevExpress.XtraGauges.Win.Gauges.Circular;
 using System.Media;
 using System.Speech.Synthesis;
-using System.Speech.Recognition;
 using System.Globalization;
-using DevExpress.XtraBars;
 using DevExpress.XtraTab;
 using System.Linq;
 using Encoder = System.Drawing.Imaging.Encoder;
@@ -22,26 +19,26 @@ using Encoder = System.Drawing.Imaging.Encoder;
 namespace GalbeRia {
     public partial class AlertsForm : System.Windows.Forms.Form {
 
-        private void ShowPEState(AlertsForm.i CurrPEState, AlertsForm.i LastPEState) {
+        private void ShowPEState(PEState CurrPEState, PEState LastPEState) {
 
             if (this.InvokeRequired) {
-                this.Invoke(new AlertsForm.j(ShowPEState), CurrPEState, LastPEState);
+                this.Invoke(new StateChangedHandler(ShowPEState), CurrPEState, LastPEState);
                 return;
             }
 
-            if (CurrPEState.tw != LastPEState.tw || CurrPEState.tv) {
-                dm.Text = CurrPEState.tw;
+            if (CurrPEState.Text1 != LastPEState.Text1 || CurrPEState.Flag1) {
+                dm.Text = CurrPEState.Text1;
             }
 
-            if (CurrPEState.uc != LastPEState.uc || CurrPEState.ud != LastPEState.ud || CurrPEState.tz != LastPEState.tz || CurrPEState.ua != LastPEState.ua || CurrPEState.ub != LastPEState.ub || CurrPEState.tv) {
-                dk.Text = CurrPEState.uc;
-                dk.BackColor = CurrPEState.ud;
-                if (CurrPEState.tz != DateTime.MinValue) {
+            if (CurrPEState.Text2 != LastPEState.Text2 || CurrPEState.StateColor != LastPEState.StateColor || CurrPEState.Time1 != LastPEState.Time1 || CurrPEState.Time2 != LastPEState.Time2 || CurrPEState.Time3 != LastPEState.Time3 || CurrPEState.Flag1) {
+                dk.Text = CurrPEState.Text2;
+                dk.BackColor = CurrPEState.StateColor;
+                if (CurrPEState.Time1 != DateTime.MinValue) {
                     if (cb.Show24HourTime) {
-                        eb.Text = "" + TimeZoneInfo.ConvertTime(CurrPEState.tz, cy).ToString("HH:mm:ss");
+                        eb.Text = "" + TimeZoneInfo.ConvertTime(CurrPEState.Time1, cy).ToString("HH:mm:ss");
                     }
                     else {
-                        eb.Text = "" + TimeZoneInfo.ConvertTime(CurrPEState.tz, cy).ToString("h:mm:ss tt").ToLower();
+                        eb.Text = "" + TimeZoneInfo.ConvertTime(CurrPEState.Time1, cy).ToString("h:mm:ss tt").ToLower();
                     }
                 }
                 else {
@@ -49,42 +46,42 @@ namespace GalbeRia {
                 }
             }
 
-            if (CurrPEState.ue != LastPEState.ue || CurrPEState.tv) {
-                fq.Text = CurrPEState.ue;
+            if (CurrPEState.Text3 != LastPEState.Text3 || CurrPEState.Flag1) {
+                fq.Text = CurrPEState.Text3;
             }
 
-            if (CurrPEState.uf != LastPEState.uf || CurrPEState.tv) {
-                eg.Visible = CurrPEState.uf;
+            if (CurrPEState.Flag2 != LastPEState.Flag2 || CurrPEState.Flag1) {
+                eg.Visible = CurrPEState.Flag2;
             }
 
-            if (CurrPEState.ug != LastPEState.ug || CurrPEState.tv) {
-                eh.Visible = CurrPEState.ug;
+            if (CurrPEState.Flag3 != LastPEState.Flag3 || CurrPEState.Flag1) {
+                eh.Visible = CurrPEState.Flag3;
             }
 
-            if (CurrPEState.uh != LastPEState.uh || CurrPEState.tv) {
-                fd.Value = (float)Math.Min(100.0, Math.Max(0.0, CurrPEState.uh));
+            if (CurrPEState.Value2 != LastPEState.Value2 || CurrPEState.Flag1) {
+                fd.Value = (float)Math.Min(100.0, Math.Max(0.0, CurrPEState.Value2));
             }
 
-            if (CurrPEState.ui != LastPEState.ui || CurrPEState.uj != LastPEState.uj || CurrPEState.tv) {
-                if (CurrPEState.ui <= 0) {
+            if (CurrPEState.Value3 != LastPEState.Value3 || CurrPEState.Flag4 != LastPEState.Flag4 || CurrPEState.Flag1) {
+                if (CurrPEState.Value3 <= 0) {
                     ed.Text = "∞";
                     ed.ForeColor = Color.Black;
                 }
-                else if (CurrPEState.uj) {
-                    ed.Text = CurrPEState.ui.ToString("N0");
+                else if (CurrPEState.Flag4) {
+                    ed.Text = CurrPEState.Value3.ToString("N0");
                     ed.ForeColor = Color.Red;
                 }
                 else {
-                    ed.Text = CurrPEState.ui.ToString("N0");
+                    ed.Text = CurrPEState.Value3.ToString("N0");
                     ed.ForeColor = Color.Black;
                 }
             }
 
-            if (CurrPEState.uk != LastPEState.uk || CurrPEState.tv) {
-                if (CurrPEState.uk > 0) {
+            if (CurrPEState.Number2 != LastPEState.Number2 || CurrPEState.Flag1) {
+                if (CurrPEState.Number2 > 0) {
                     ei.Image = dt.Images[0];
                 }
-                else if (CurrPEState.uk < 0) {
+                else if (CurrPEState.Number2 < 0) {
                     ei.Image = dt.Images[1];
                 }
                 else {
@@ -92,30 +89,30 @@ namespace GalbeRia {
                 }
             }
 
-            if (CurrPEState.um != LastPEState.um || CurrPEState.un != LastPEState.un || CurrPEState.ul != LastPEState.ul || CurrPEState.tv) {
-                string unText = (CurrPEState.un > 0) ? CurrPEState.un.ToString(ce) : "";
-                string umText = (CurrPEState.um > 0) ? CurrPEState.um.ToString(ce) : "";
-                if (CurrPEState.ul < 0) {
-                    ey.Text = (CurrPEState.um > 0) ? "" : "";
+            if (CurrPEState.Value4 != LastPEState.Value4 || CurrPEState.Value5 != LastPEState.Value5 || CurrPEState.Number3 != LastPEState.Number3 || CurrPEState.Flag1) {
+                string unText = (CurrPEState.Value5 > 0) ? CurrPEState.Value5.ToString(ce) : "";
+                string umText = (CurrPEState.Value4 > 0) ? CurrPEState.Value4.ToString(ce) : "";
+                if (CurrPEState.Number3 < 0) {
+                    ey.Text = (CurrPEState.Value4 > 0) ? "" : "";
                     fa.Text = umText + "";
                     fa.Visible = umText != "";
-                    ex.Text = (CurrPEState.un > 0) ? "" : "";
+                    ex.Text = (CurrPEState.Value5 > 0) ? "" : "";
                     ez.Text = unText + "";
                     ez.Visible = unText != "";
                 }
                 else {
-                    ey.Text = (CurrPEState.un > 0) ? "" : "";
+                    ey.Text = (CurrPEState.Value5 > 0) ? "" : "";
                     fa.Text = unText + "";
                     fa.Visible = unText != "";
-                    ex.Text = (CurrPEState.um > 0) ? "" : "";
+                    ex.Text = (CurrPEState.Value4 > 0) ? "" : "";
                     ez.Text = umText + "";
                     ez.Visible = umText != "";
                 }
             }
 
-            if (CurrPEState.uo != LastPEState.uo || CurrPEState.tv) {
-                if (CurrPEState.uo > 0) {
-                    fp.Text = CurrPEState.uo.ToString(ce);
+            if (CurrPEState.Value6 != LastPEState.Value6 || CurrPEState.Flag1) {
+                if (CurrPEState.Value6 > 0) {
+                    fp.Text = CurrPEState.Value6.ToString(ce);
                     fp.ForeColor = Color.Red;
                     fo.Visible = true;
                     fp.Visible = true;
@@ -128,18 +125,18 @@ namespace GalbeRia {
                 }
             }
 
-            if (CurrPEState.up != LastPEState.up || CurrPEState.uq != LastPEState.uq || CurrPEState.tv) {
-                if (CurrPEState.up != 0 || CurrPEState.uq != 0) {
-                    fl.Text = "@⁄" + (-CurrPEState.up).ToString(ce) + "ª" + CurrPEState.uq.ToString(ce);
+            if (CurrPEState.Value7 != LastPEState.Value7 || CurrPEState.Value8 != LastPEState.Value8 || CurrPEState.Flag1) {
+                if (CurrPEState.Value7 != 0 || CurrPEState.Value8 != 0) {
+                    fl.Text = "@⁄" + (-CurrPEState.Value7).ToString(ce) + "ª" + CurrPEState.Value8.ToString(ce);
                 }
                 else {
                     fl.Text = "";
                 }
             }
 
-            if (CurrPEState.ur != LastPEState.ur || CurrPEState.us != LastPEState.us || CurrPEState.tv) {
-                string urText = (CurrPEState.ur > 0) ? CurrPEState.ur.ToString(ce) : "";
-                string usText = (CurrPEState.us > 0) ? CurrPEState.us.ToString(ce) : "";
+            if (CurrPEState.Value9 != LastPEState.Value9 || CurrPEState.Value10 != LastPEState.Value10 || CurrPEState.Flag1) {
+                string urText = (CurrPEState.Value9 > 0) ? CurrPEState.Value9.ToString(ce) : "";
+                string usText = (CurrPEState.Value10 > 0) ? CurrPEState.Value10.ToString(ce) : "";
                 em.Text = "" + urText;
                 em.Visible = urText != "";
                 ea.Visible = urText != "";
@@ -148,8 +145,8 @@ namespace GalbeRia {
                 dz.Visible = usText != "";
             }
 
-            if (CurrPEState.ut != LastPEState.ut || CurrPEState.tv) {
-                string[] ScanInfos = CurrPEState.ut.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            if (CurrPEState.Text4 != LastPEState.Text4 || CurrPEState.Flag1) {
+                string[] ScanInfos = CurrPEState.Text4.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
                 string theAnnotation = "";
                 int ScanInfoIndex = 0;
                 while (ScanInfoIndex < ScanInfos.Length) {
@@ -175,7 +172,7 @@ namespace GalbeRia {
                                     AGstign = EntryTimeStamp.ToString("HH:mm");
                                 }
                                 else {
-                                    AGstign = EntryTimeStamp.ToString("h:mm:ss tt").ToLower();
+                                    AGstign = EntryTimeStamp.ToString("h:mm tt").ToLower();
                                 }
                             }
                             AGstign += "@";
@@ -195,10 +192,10 @@ namespace GalbeRia {
                 }
                 dj.Text = theAnnotation;
                 if (theAnnotation == "") {
-                    gt();
+                    CloseNotes();
                     return;
                 }
-                gs();
+                OpenNotes();
             }
         }
     }

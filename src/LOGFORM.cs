@@ -67,7 +67,7 @@ namespace GalbeRia
 				return;
 
 			DateTime now = DateTime.Now.AddTicks(-AverageDriftTicks);
-			string TextLine = now.ToString(@"d\.hh\:mm\:ss\.fff") + ";" + Text;
+			string TextLine = now.ToString(@"d\.HH\:mm\:ss\.fff") + ";" + Text;
 			lock (LogPage.TextLines)
 			{
 				LogPage.TextLines.Add(TextLine);
@@ -105,6 +105,7 @@ namespace GalbeRia
 						TABCONTROL1.TabPages.Insert(CurrentLogPages.IndexOfKey(LogPage.ChannelName), LogPage.TabPage);
 
 						LogPage.TextBox.Dock = DockStyle.Fill;
+						LogPage.TextBox.Multiline = true;
 						LogPage.TextBox.ScrollBars = ScrollBars.Both;
 						LogPage.TextBox.AcceptsReturn = true;
 						LogPage.TextBox.ReadOnly = true;

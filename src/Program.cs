@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 using DevExpress.UserSkins;
-using DevExpress.Skins;
 
 namespace GalbeRia
 {

@@ -25,6 +25,8 @@ namespace GalbeRia
 			InitializeComponent();
 
 			var SystemTimezoneDisplayNames = TimeZoneInfo.GetSystemTimeZones();
+			// the zone's Id is what the settings keep and AlertsForm looks for
+			cmbTimeZone.DisplayMember = "Id";
 			cmbTimeZone.DataSource = SystemTimezoneDisplayNames;
 
 			LoadToForm();

@@ -1,0 +1,109 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGauges.Win.Gauges.Linear;
+using Xunit;
+
+namespace GalbeRia.Tests
+{
+    public class AlertsFormTests
+    {
+        [Fact]
+        public void AStateWithNotesIsShownInTheChosenZoneAndTimeFormat()
+        {
+            MainForm main = TestEnv.StartMain(new MainSettings { TimeZoneName = "Asia/Tokyo", Show24HourTime = true, ShowSecondsInNotes = true });
+            MainSettings settings = TestEnv.Get<MainSettings>(main, "settings");
+            AlertsForm alerts = main.GetAlertsForm("ESM");
+            string[] state = TestEnv.State("1=E-mini", "4=2026-12-14 15:30:05", "7=LONG", "8=Lime", "12=75.5",
+                @"24=1\14-12-2026 15:30:05\1\Entered long").Concat(new[] { @"2\14-12-2026 15:45:10\0\Stop moved" }).ToArray();
+            alerts.SetPEState(state);
+
+            Assert.Equal("E-mini", TestEnv.Find<Label>(alerts, "dm").Text);
+            Assert.Equal("LONG", TestEnv.Find<Label>(alerts, "dk").Text);
+            Assert.Equal(Color.Lime.ToArgb(), TestEnv.Find<Label>(alerts, "dk").BackColor.ToArgb());
+            Assert.Equal("00:30:05", TestEnv.Find<Label>(alerts, "eb").Text);
+            Assert.Equal(75.5f, TestEnv.Find<LinearScaleComponent>(alerts, "fd").Value);
+            MemoEdit notes = TestEnv.Find<MemoEdit>(alerts, "dj");
+            Assert.Equal("Stop moved" + Environment.NewLine + Environment.NewLine + "00:30:05@Entered long", notes.Text);
+            Assert.True(main.IsShowingNotes());
+
+            settings.ShowSecondsInNotes = false;
+            alerts.ApplySettings();
+            Assert.EndsWith("00:30@Entered long", notes.Text);
+            settings.Show24HourTime = false;
+            alerts.ApplySettings();
+            Assert.EndsWith("12:30 am@Entered long", notes.Text);
+            settings.ShowSecondsInNotes = true;
+            alerts.ApplySettings();
+            Assert.EndsWith("12:30:05 am@Entered long", notes.Text);
+            Assert.Equal("12:30:05 am", TestEnv.Find<Label>(alerts, "eb").Text);
+
+            alerts.SetPEState(TestEnv.State("1=E-mini", "7=FLAT"));
+            Assert.Equal("", notes.Text);
+            Assert.False(main.IsShowingNotes());
+            main.Close();
+        }
+
+        [Fact]
+        public void TheTabsOptionsSurviveARestart()
+        {
+            MainForm main = TestEnv.StartMain(new MainSettings());
+            AlertsForm alerts = main.GetAlertsForm("ESM");
+            TestEnv.Find<RadioGroup>(alerts, "ek").SelectedIndex = 0;
+            TestEnv.Find<RadioGroup>(alerts, "fg").SelectedIndex = 0;
+            TestEnv.Find<ComboBoxEdit>(alerts, "eo").SelectedIndex = 4;
+            TestEnv.Find<ComboBoxEdit>(alerts, "ep").SelectedIndex = 2;
+            main.CloseDown();
+
+            main = new MainForm();
+            alerts = main.GetAlertsForm("ESM");
+            Assert.Equal(0, TestEnv.Find<RadioGroup>(alerts, "ek").SelectedIndex);
+            Assert.Equal(0, TestEnv.Find<RadioGroup>(alerts, "fg").SelectedIndex);
+            Assert.Equal("14", TestEnv.Find<ComboBoxEdit>(alerts, "eo").Text);
+            Assert.Equal(14, TestEnv.Find<MemoEdit>(alerts, "dj").Font.Size);
+            Assert.Equal("SKIN_CAPTION_PLACEHOLDER_3", TestEnv.Find<ComboBoxEdit>(alerts, "ep").Text);
+            Assert.Equal("SKIN_NAME_PLACEHOLDER_3", DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void TheCountArrowAndOrderOfTheStateFollowItsValues()
+        {
+            MainForm main = TestEnv.StartMain(new MainSettings());
+            AlertsForm alerts = main.GetAlertsForm("ESM");
+            Label count = TestEnv.Find<Label>(alerts, "ed");
+            PictureBox arrow = TestEnv.Find<PictureBox>(alerts, "ei");
+            ImageList arrows = TestEnv.Get<ImageList>(alerts, "dt");
+            arrows.Images.Clear();
+            foreach (Color color in new[] { Color.Green, Color.Red, Color.Gray })
+            {
+                Bitmap image = new Bitmap(16, 16);
+                using (Graphics graphics = Graphics.FromImage(image))
+                    graphics.Clear(color);
+                arrows.Images.Add(image);
+            }
+            Func<int, bool> showsArrow = index => ((Bitmap)arrow.Image).GetPixel(8, 8) == ((Bitmap)arrows.Images[index]).GetPixel(8, 8);
+
+            alerts.SetPEState(TestEnv.State("13=0", "15=1", "16=-1", "17=10", "18=20"));
+            Assert.Equal("∞", count.Text);
+            Assert.True(showsArrow(0));
+            Assert.Equal(10.0.ToString("N2"), TestEnv.Find<Label>(alerts, "fa").Text);
+            Assert.Equal(20.0.ToString("N2"), TestEnv.Find<Label>(alerts, "ez").Text);
+
+            alerts.SetPEState(TestEnv.State("13=1234", "14=true", "15=-1", "16=1", "17=10", "18=20"));
+            Assert.Equal(1234.0.ToString("N0"), count.Text);
+            Assert.Equal(Color.Red, count.ForeColor);
+            Assert.True(showsArrow(1));
+            Assert.Equal(20.0.ToString("N2"), TestEnv.Find<Label>(alerts, "fa").Text);
+            Assert.Equal(10.0.ToString("N2"), TestEnv.Find<Label>(alerts, "ez").Text);
+
+            alerts.SetPEState(TestEnv.State("13=5", "15=0"));
+            Assert.Equal(Color.Black, count.ForeColor);
+            Assert.True(showsArrow(2));
+            Assert.False(TestEnv.Find<Label>(alerts, "fa").Visible);
+            main.Close();
+        }
+    }
+}

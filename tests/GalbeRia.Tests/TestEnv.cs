@@ -1,0 +1,92 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GalbeRia;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GalbeRia.Tests
+{
+    static class TestEnv
+    {
+        // A free loopback port and a short time limit, written into the settings the client reads before it first reads them
+        public static readonly int Port;
+
+        static TestEnv()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile,
+                "<configuration><appSettings><add key='AlertServerHost' value='localhost'/><add key='AlertServerPort' value='" + Port +
+                "'/><add key='AlertServerTimeoutMs' value='1500'/></appSettings></configuration>");
+        }
+
+        // A new settings folder with these settings, and the main window started on them as Program.Main does
+        public static MainForm StartMain(MainSettings settings)
+        {
+            PEAlerts.Folder = Path.Combine(Path.GetTempPath(), "GalbeRiaTests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(PEAlerts.Folder);
+            settings.Serialize(PEAlerts.SettingsFile);
+            MainForm form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static Process StartServer(string username, string password)
+        {
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(TestEnv).Assembly.Location), "AlertServer.exe");
+            Process server = Process.Start(new ProcessStartInfo("mono", exe + " " + Port + " " + username + " " + password) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            server.StandardOutput.ReadLine();
+            return server;
+        }
+
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public static void Call(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args);
+        }
+
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true).Single();
+        }
+
+        // Runs the message loop until the condition holds, and fails when it does not within the time
+        public static void Pump(Func<bool> done, int milliseconds = 5000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        // A STATE line's fields after its channel: the defaults, then "index=value" changes
+        public static string[] State(params string[] changes)
+        {
+            string[] fields = "true,,0,0,,,,,,,false,false,0,0,false,0,0,0,0,0,0,0,0,0,".Split(',');
+            foreach (string change in changes)
+            {
+                int at = change.IndexOf('=');
+                fields[int.Parse(change.Substring(0, at))] = change.Substring(at + 1);
+            }
+            return fields;
+        }
+    }
+}

@@ -1,9 +1,8 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -16,19 +15,8 @@ namespace GalbeRia.Tests
 {
     static class TestEnv
     {
-        // A free loopback port and a short time limit, written into the settings the client reads before it first reads them
-        public static readonly int Port;
-
-        static TestEnv()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile,
-                "<configuration><appSettings><add key='AlertServerHost' value='localhost'/><add key='AlertServerPort' value='" + Port +
-                "'/><add key='AlertServerTimeoutMs' value='1500'/></appSettings></configuration>");
-        }
+        // The port of the alert server in the tests' own App.config, where its time limit is short
+        public static readonly int Port = int.Parse(ConfigurationManager.AppSettings["AlertServerPort"]);
 
         // A new settings folder with these settings, and the main window started on them as Program.Main does
         public static MainForm StartMain(MainSettings settings)
@@ -44,7 +32,7 @@ namespace GalbeRia.Tests
 
         public static Process StartServer(string username, string password)
         {
-            string exe = Path.Combine(Path.GetDirectoryName(typeof(TestEnv).Assembly.Location), "AlertServer.exe");
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AlertServer.exe");
             Process server = Process.Start(new ProcessStartInfo("mono", exe + " " + Port + " " + username + " " + password) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
             server.StandardOutput.ReadLine();
             return server;

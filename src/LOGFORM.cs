@@ -143,7 +143,7 @@ namespace GalbeRia
 							int TotalLines = Lines + CountLines;
 							int RemoveLines = Math.Min(CountLines, Math.Max(0, TotalLines - LogPageLimit));
 							if (RemoveLines > 0)
-								LogPage.TextBox.Lines = LogPage.TextBox.Lines.Skip(RemoveLines).ToArray();
+								LogPage.TextBox.Text = string.Join(Environment.NewLine, LogPage.TextBox.Lines.Skip(RemoveLines));
 
 							LogPage.TextBox.AppendText(Text + Environment.NewLine);
 							LogPage.TextBox.SelectionStart = LogPage.TextBox.TextLength;

@@ -16,6 +16,7 @@ static class AlertServer
     static void Main(string[] args)
     {
         TcpListener listener = new TcpListener(IPAddress.Loopback, int.Parse(args[0]));
+        listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
         listener.Start();
         string login = "LOGIN\t" + args[1].ToUpper() + "\t" + args[2].ToUpper();
         new Thread(() => { while (true) Answer(listener.AcceptTcpClient(), login); }) { IsBackground = true }.Start();

@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -13,8 +12,7 @@ namespace GalbeRia.Tests
         [Fact]
         public void LinesFromTheServerReachTheirTabAndTheLog()
         {
-            Process server = TestEnv.StartServer("user", "pass");
-            try
+            using (StandInServer server = TestEnv.StartServer("user", "pass"))
             {
                 MainForm main = TestEnv.StartMain(new MainSettings { Username = "user", Password = "pass" });
                 XtraTabControl tabs = TestEnv.Get<XtraTabControl>(main, "tabAlerts");
@@ -22,10 +20,10 @@ namespace GalbeRia.Tests
                 AlertsForm alerts = main.GetAlertsForm("ESM");
                 LogForm log = TestEnv.Get<LogForm>(main, "logForm");
 
-                server.StandardInput.WriteLine("STATE\tESM\t" + string.Join("\t", TestEnv.State("7=SHORT")));
-                server.StandardInput.WriteLine("STATUS\tESM\tOpen\tVol\t12\tOK");
-                server.StandardInput.WriteLine("STATE\tNQM\t" + string.Join("\t", TestEnv.State("7=LONG")));
-                server.StandardInput.WriteLine("STATE\tESM\ttrue\tshort");
+                server.Send("ESM", TestEnv.State("7=SHORT"));
+                server.Send("STATUS\tESM\tOpen\tVol\t12\tOK");
+                server.Send("NQM", TestEnv.State("7=LONG"));
+                server.Send("STATE\tESM\ttrue\tshort");
                 TestEnv.Pump(() => log.GetLogPage("ESM").TextLines.Count == 4);
 
                 Assert.Equal("SHORT", TestEnv.Find<Label>(alerts, "dk").Text);
@@ -36,10 +34,6 @@ namespace GalbeRia.Tests
                 Assert.StartsWith("Not shown: ", log.GetLogPage("ESM").TextLines[3].Split(';')[1]);
                 main.Close();
             }
-            finally
-            {
-                server.Kill();
-            }
         }
 
         [Theory]
@@ -48,18 +42,20 @@ namespace GalbeRia.Tests
         [InlineData("no answer", "Timeout")]
         public void AFailedLoginShowsItsReasonInTheCredentialsWindow(string server, string message)
         {
-            Process stand = server == "wrong password" ? TestEnv.StartServer("user", "pass") : null;
-            TcpListener silent = new TcpListener(IPAddress.Loopback, TestEnv.Port);
-            if (server == "no answer")
-                silent.Start();
-            MainForm main = TestEnv.StartMain(new MainSettings { Username = "user", Password = "other" });
-            CredentialsForm credentials = TestEnv.Get<CredentialsForm>(main, "credentialsForm");
-            TestEnv.Pump(() => credentials.Visible);
-            Assert.Contains(message, TestEnv.Find<Label>(credentials, "lblError").Text);
-            Assert.False(TestEnv.Get<XtraTabControl>(main, "tabAlerts").Visible);
-            main.Close();
-            silent.Stop();
-            stand?.Kill();
+            using (StandInServer stand = server == "wrong password" ? TestEnv.StartServer("user", "pass") : null)
+            {
+                TcpListener silent = new TcpListener(IPAddress.Loopback, TestEnv.Port);
+                silent.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                if (server == "no answer")
+                    silent.Start();
+                MainForm main = TestEnv.StartMain(new MainSettings { Username = "user", Password = "other" });
+                CredentialsForm credentials = TestEnv.Get<CredentialsForm>(main, "credentialsForm");
+                TestEnv.Pump(() => credentials.Visible);
+                Assert.Contains(message, TestEnv.Find<Label>(credentials, "lblError").Text);
+                Assert.False(TestEnv.Get<XtraTabControl>(main, "tabAlerts").Visible);
+                main.Close();
+                silent.Stop();
+            }
         }
     }
 }

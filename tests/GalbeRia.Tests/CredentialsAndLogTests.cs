@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -15,8 +14,7 @@ namespace GalbeRia.Tests
         [Fact]
         public void NewCredentialsAreKeptUpperCasedAndLoggedInWith()
         {
-            Process server = TestEnv.StartServer("new", "pass");
-            try
+            using (StandInServer server = TestEnv.StartServer("new", "pass"))
             {
                 MainForm main = TestEnv.StartMain(new MainSettings { Username = "OLD", Password = "PASS" });
                 CredentialsForm credentials = TestEnv.Get<CredentialsForm>(main, "credentialsForm");
@@ -36,13 +34,9 @@ namespace GalbeRia.Tests
                 Assert.False(credentials.Visible);
                 Assert.Equal("NEW", TestEnv.Get<MainSettings>(main, "settings").Username);
                 Assert.Equal(new[] { "NEW", "PASS" }, File.ReadAllLines(PEAlerts.LoginFile));
-                server.StandardInput.WriteLine("STATE\tESM\t" + string.Join("\t", TestEnv.State("7=IN")));
+                server.Send("ESM", TestEnv.State("7=IN"));
                 TestEnv.Pump(() => TestEnv.Find<Label>(main.GetAlertsForm("ESM"), "dk").Text == "IN");
                 main.Close();
-            }
-            finally
-            {
-                server.Kill();
             }
         }
 

@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
@@ -39,8 +38,7 @@ namespace GalbeRia.Tests
         [Fact]
         public void CheckNeedsRestartLogsInAgainAsksForARestartOrAppliesAtOnce()
         {
-            Process server = TestEnv.StartServer("user", "pass");
-            try
+            using (StandInServer server = TestEnv.StartServer("user", "pass"))
             {
                 MainForm main = TestEnv.StartMain(new MainSettings { Username = "USER", Password = "OLD", TimeZoneName = "UTC" });
                 MainSettings settings = TestEnv.Get<MainSettings>(main, "settings");
@@ -65,10 +63,6 @@ namespace GalbeRia.Tests
                 main.CheckNeedsRestart();
                 TestEnv.Pump(() => tabs.Visible);
                 main.Close();
-            }
-            finally
-            {
-                server.Kill();
             }
         }
     }

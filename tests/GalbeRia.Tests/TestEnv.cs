@@ -30,12 +30,9 @@ namespace GalbeRia.Tests
             return form;
         }
 
-        public static Process StartServer(string username, string password)
+        public static StandInServer StartServer(string username, string password)
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AlertServer.exe");
-            Process server = Process.Start(new ProcessStartInfo("mono", exe + " " + Port + " " + username + " " + password) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
-            server.StandardOutput.ReadLine();
-            return server;
+            return new StandInServer(username, password);
         }
 
         public static T Get<T>(object owner, string field)
@@ -75,6 +72,35 @@ namespace GalbeRia.Tests
                 fields[int.Parse(change.Substring(0, at))] = change.Substring(at + 1);
             }
             return fields;
+        }
+    }
+
+    // The stand-in alert server on the tests' port, ended when disposed
+    sealed class StandInServer : IDisposable
+    {
+        readonly Process process;
+
+        public StandInServer(string username, string password)
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AlertServer.exe");
+            process = Process.Start(new ProcessStartInfo("mono", exe + " " + TestEnv.Port + " " + username + " " + password) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            process.StandardOutput.ReadLine();
+        }
+
+        public void Send(string channel, string[] fields)
+        {
+            process.StandardInput.WriteLine("STATE\t" + channel + "\t" + string.Join("\t", fields));
+        }
+
+        public void Send(string line)
+        {
+            process.StandardInput.WriteLine(line);
+        }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
         }
     }
 }

@@ -34,6 +34,8 @@ namespace GalbeRia.Tests
                 Assert.False(credentials.Visible);
                 Assert.Equal("NEW", TestEnv.Get<MainSettings>(main, "settings").Username);
                 Assert.Equal(new[] { "NEW", "PASS" }, File.ReadAllLines(PEAlerts.LoginFile));
+                ToolStripStatusLabel connection = TestEnv.Get<ToolStripStatusLabel>(TestEnv.Get<LogForm>(main, "logForm"), "STATUSLABEL2");
+                TestEnv.Pump(() => connection.Text.EndsWith(" connected"));
                 server.Send("ESM", TestEnv.State("7=IN"));
                 TestEnv.Pump(() => TestEnv.Find<Label>(main.GetAlertsForm("ESM"), "dk").Text == "IN");
                 main.Close();

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGauges.Win.Gauges.Linear;
+using DevExpress.XtraTab;
 using Xunit;
 
 namespace GalbeRia.Tests
@@ -103,6 +104,24 @@ namespace GalbeRia.Tests
             Assert.Equal(Color.Black, count.ForeColor);
             Assert.True(showsArrow(2));
             Assert.False(TestEnv.Find<Label>(alerts, "fa").Visible);
+            main.Close();
+        }
+
+        [Fact]
+        public void ATabOutOfViewTakesItsStateColourAndFlashesUntilEntered()
+        {
+            MainForm main = TestEnv.StartMain(new MainSettings { SetNQM = true, ColorTabs = true, FlashTabs = true });
+            main.ShowHideTabs(false);
+            XtraTabControl tabs = TestEnv.Get<XtraTabControl>(main, "tabAlerts");
+            XtraTabPage page = (XtraTabPage)tabs.TabPages[1];
+            main.GetAlertsForm("ESM").SetPEState(TestEnv.State("8=Red"));
+            Assert.Equal(Color.Red, ((XtraTabPage)tabs.TabPages[0]).Appearance.Header.BackColor);
+
+            main.GetAlertsForm("NQM").SetPEState(TestEnv.State("8=Lime"));
+            Assert.Equal(Color.Lime, page.Appearance.Header.BackColor);
+            TestEnv.Pump(() => page.Appearance.Header.BackColor == SystemColors.Highlight);
+            tabs.SelectedIndex = 1;
+            TestEnv.Pump(() => page.Appearance.Header.BackColor == Color.Lime && !TestEnv.Get<Timer>(main.GetAlertsForm("NQM"), "av").Enabled);
             main.Close();
         }
     }

@@ -185,7 +185,7 @@ namespace GalbeRia
       state.Flag1 = bool.Parse(Fields[0]);
       state.Text1 = Fields[1];
       state.Number1 = int.Parse(Fields[2], CultureInfo.InvariantCulture);
-      state.Value1 = double.Parse(Fields[3], CultureInfo.InvariantCulture);
+      state.Value1 = ParseValue(Fields[3]);
       state.Time1 = ParseTime(Fields[4]);
       state.Time2 = ParseTime(Fields[5]);
       state.Time3 = ParseTime(Fields[6]);
@@ -194,18 +194,18 @@ namespace GalbeRia
       state.Text3 = Fields[9];
       state.Flag2 = bool.Parse(Fields[10]);
       state.Flag3 = bool.Parse(Fields[11]);
-      state.Value2 = double.Parse(Fields[12], CultureInfo.InvariantCulture);
-      state.Value3 = double.Parse(Fields[13], CultureInfo.InvariantCulture);
+      state.Value2 = ParseValue(Fields[12]);
+      state.Value3 = ParseValue(Fields[13]);
       state.Flag4 = bool.Parse(Fields[14]);
       state.Number2 = int.Parse(Fields[15], CultureInfo.InvariantCulture);
       state.Number3 = int.Parse(Fields[16], CultureInfo.InvariantCulture);
-      state.Value4 = double.Parse(Fields[17], CultureInfo.InvariantCulture);
-      state.Value5 = double.Parse(Fields[18], CultureInfo.InvariantCulture);
-      state.Value6 = double.Parse(Fields[19], CultureInfo.InvariantCulture);
-      state.Value7 = double.Parse(Fields[20], CultureInfo.InvariantCulture);
-      state.Value8 = double.Parse(Fields[21], CultureInfo.InvariantCulture);
-      state.Value9 = double.Parse(Fields[22], CultureInfo.InvariantCulture);
-      state.Value10 = double.Parse(Fields[23], CultureInfo.InvariantCulture);
+      state.Value4 = ParseValue(Fields[17]);
+      state.Value5 = ParseValue(Fields[18]);
+      state.Value6 = ParseValue(Fields[19]);
+      state.Value7 = ParseValue(Fields[20]);
+      state.Value8 = ParseValue(Fields[21]);
+      state.Value9 = ParseValue(Fields[22]);
+      state.Value10 = ParseValue(Fields[23]);
       state.Text4 = string.Join(Environment.NewLine, Fields.Skip(24));
       if (aw || state.IsSameAs(lastState))
         return;
@@ -215,6 +215,11 @@ namespace GalbeRia
         Invoke(new ReasonHandler(NewStateArrived), state.Text2);
       else
         NewStateArrived(state.Text2);
+      }
+
+    static double ParseValue(string Text)
+      {
+      return double.Parse(Text, CultureInfo.InvariantCulture);
       }
 
     static DateTime ParseTime(string Text)

@@ -82,7 +82,7 @@ namespace GalbeRia
                 string line;
                 while ((line = reader.ReadLine()) != null && tcp == current)
                 {
-                    Receive(line);
+                    mainForm.Invoke(new Action<string>(Receive), line);
                     logForm.SetStatusLabel3(DateTime.Now.ToString("HH:mm:ss"));
                 }
                 throw new IOException("The alert server closed the connection.");
@@ -101,7 +101,7 @@ namespace GalbeRia
             }
         }
 
-        // One line from the server: logged on its channel's page, and a STATE or STATUS line handed to the channel's tab
+        // One line from the server: logged on its channel's page, and a STATE or STATUS line handed to the channel's tab, on the UI thread
         private void Receive(string line)
         {
             string[] fields = line.Split('\t');

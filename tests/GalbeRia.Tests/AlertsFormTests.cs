@@ -110,19 +110,23 @@ namespace GalbeRia.Tests
         [Fact]
         public void ATabOutOfViewTakesItsStateColourAndFlashesUntilEntered()
         {
-            MainForm main = TestEnv.StartMain(new MainSettings { SetNQM = true, ColorTabs = true, FlashTabs = true });
-            main.ShowHideTabs(false);
-            XtraTabControl tabs = TestEnv.Get<XtraTabControl>(main, "tabAlerts");
-            XtraTabPage page = (XtraTabPage)tabs.TabPages[1];
-            main.GetAlertsForm("ESM").SetPEState(TestEnv.State("8=Red"));
-            Assert.Equal(Color.Red, ((XtraTabPage)tabs.TabPages[0]).Appearance.Header.BackColor);
+            using (StandInServer server = TestEnv.StartServer("user", "pass"))
+            {
+                MainForm main = TestEnv.StartMain(new MainSettings { Username = "USER", Password = "PASS", SetNQM = true, ColorTabs = true, FlashTabs = true });
+                XtraTabControl tabs = TestEnv.Get<XtraTabControl>(main, "tabAlerts");
+                XtraTabPage page = (XtraTabPage)tabs.TabPages[1];
+                ToolStripStatusLabel connection = TestEnv.Get<ToolStripStatusLabel>(TestEnv.Get<LogForm>(main, "logForm"), "STATUSLABEL2");
+                TestEnv.Pump(() => connection.Text.EndsWith(" connected"));
+                server.Send("ESM", TestEnv.State("8=Red"));
+                server.Send("NQM", TestEnv.State("8=Lime"));
 
-            main.GetAlertsForm("NQM").SetPEState(TestEnv.State("8=Lime"));
-            Assert.Equal(Color.Lime, page.Appearance.Header.BackColor);
-            TestEnv.Pump(() => page.Appearance.Header.BackColor == SystemColors.Highlight);
-            tabs.SelectedIndex = 1;
-            TestEnv.Pump(() => page.Appearance.Header.BackColor == Color.Lime && !TestEnv.Get<Timer>(main.GetAlertsForm("NQM"), "av").Enabled);
-            main.Close();
+                TestEnv.Pump(() => page.Appearance.Header.BackColor == Color.Lime);
+                Assert.Equal(Color.Red, ((XtraTabPage)tabs.TabPages[0]).Appearance.Header.BackColor);
+                TestEnv.Pump(() => page.Appearance.Header.BackColor == SystemColors.Highlight);
+                tabs.SelectedIndex = 1;
+                TestEnv.Pump(() => page.Appearance.Header.BackColor == Color.Lime && !TestEnv.Get<Timer>(main.GetAlertsForm("NQM"), "av").Enabled);
+                main.Close();
+            }
         }
     }
 }

@@ -140,7 +140,7 @@ namespace GalbeRia
 		private void EventHandlerForButton(object sender, EventArgs e)
 		{
 			Hide();
-			if (lblError.ForeColor == Color.Red && lblError.Text != "Connection Unauthorized. Please check your credentials.")
+			if (lblError.ForeColor == Color.Red && lblError.Text != "" && lblError.Text != "Connection Unauthorized. Please check your credentials.")
 			{
 				mainForm.CloseDown();
 			}

@@ -48,8 +48,20 @@ namespace GalbeRia.Tests
             MainForm main = TestEnv.StartMain(new MainSettings());
             CredentialsForm credentials = TestEnv.Get<CredentialsForm>(main, "credentialsForm");
             TestEnv.Pump(() => credentials.Visible);
+            Button exit = TestEnv.Find<Button>(credentials, "btnExit");
+            SettingsForm settingsForm = TestEnv.Get<SettingsForm>(main, "settingsForm");
+            TestEnv.Call(settingsForm, "btnCreds_Click", null, EventArgs.Empty);
+            TestEnv.Pump(() => exit.Text == "Cancel");
+            exit.PerformClick();
+            Assert.False(credentials.Visible);
+            Assert.False(main.IsDisposed);
+
+            TestEnv.Call(settingsForm, "btnCreds_Click", null, EventArgs.Empty);
+            TestEnv.Find<TextEdit>(credentials, "txtUsername").Text = "user";
+            TestEnv.Find<Button>(credentials, "btnRetry").PerformClick();
+            TestEnv.Pump(() => credentials.Visible);
             Assert.Contains("Unable to connect", TestEnv.Find<Label>(credentials, "lblError").Text);
-            TestEnv.Find<Button>(credentials, "btnExit").PerformClick();
+            exit.PerformClick();
             Assert.True(main.IsDisposed);
             Assert.NotNull(MainSettings.DeSerialize(PEAlerts.SettingsFile));
         }

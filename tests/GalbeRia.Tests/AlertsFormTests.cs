@@ -115,8 +115,7 @@ namespace GalbeRia.Tests
                 MainForm main = TestEnv.StartMain(new MainSettings { Username = "USER", Password = "PASS", SetNQM = true, ColorTabs = true, FlashTabs = true });
                 XtraTabControl tabs = TestEnv.Get<XtraTabControl>(main, "tabAlerts");
                 XtraTabPage page = (XtraTabPage)tabs.TabPages[1];
-                ToolStripStatusLabel connection = TestEnv.Get<ToolStripStatusLabel>(TestEnv.Get<LogForm>(main, "logForm"), "STATUSLABEL2");
-                TestEnv.Pump(() => connection.Text.EndsWith(" connected"));
+                TestEnv.Pump(() => tabs.Visible);
                 server.Send("ESM", TestEnv.State("8=Red"));
                 server.Send("NQM", TestEnv.State("8=Lime"));
 

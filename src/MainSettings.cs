@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Security.Cryptography;
+using System.Text;
 using System.Xml.Serialization;
 
 namespace GalbeRia
@@ -32,10 +34,18 @@ namespace GalbeRia
             get { return this.username; }
             set { this.username = value; }
         }
+        [XmlIgnore]
         public string Password
         {
             get { return this.password; }
             set { this.password = value; }
+        }
+        // The password as the settings file keeps it: protected for the current user
+        [XmlElement("Password")]
+        public string ProtectedPassword
+        {
+            get { return Protect(this.password); }
+            set { this.password = Unprotect(value); }
         }
         public int Top
         {
@@ -153,9 +163,8 @@ namespace GalbeRia
             try
             {
                 XmlSerializer s = new XmlSerializer(typeof(MainSettings));
-                TextWriter w = new StreamWriter(Filename);
-                s.Serialize(w, this);
-                w.Close();         
+                using (TextWriter w = new StreamWriter(Filename))
+                    s.Serialize(w, this);
             }
             catch (Exception)
             {
@@ -163,10 +172,11 @@ namespace GalbeRia
 
             try
             {
-                StreamWriter w = new StreamWriter(PEAlerts.LoginFile);
-                w.WriteLine(username.Trim().ToUpper());
-                w.WriteLine(password.Trim().ToUpper());
-                w.Close();
+                using (StreamWriter w = new StreamWriter(PEAlerts.LoginFile))
+                {
+                    w.WriteLine(username.Trim().ToUpper());
+                    w.WriteLine(Protect(password.Trim().ToUpper()));
+                }
 
             }
             catch (Exception)
@@ -188,14 +198,29 @@ namespace GalbeRia
             try
             {
                 XmlSerializer s = new XmlSerializer(typeof(MainSettings));
-                FileStream fs = new FileStream(Filename, FileMode.Open);
-                MainSettings tmp = (MainSettings)s.Deserialize(fs);
-                fs.Close();
-                return tmp;
+                using (FileStream fs = new FileStream(Filename, FileMode.Open))
+                    return (MainSettings)s.Deserialize(fs);
             }
             catch (Exception)
             {
                 return null;
+            }
+        }
+        // Protect a password for the current user, so that no file keeps it as plain text
+        internal static string Protect(string text)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(text), null, DataProtectionScope.CurrentUser));
+        }
+        // A password that an earlier settings file kept as plain text is taken as it is
+        internal static string Unprotect(string text)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(text), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception)
+            {
+                return text;
             }
         }
         public bool Equals(MainSettings settings)

@@ -57,7 +57,6 @@ namespace GalbeRia
 
 		public void LoadToForm()
 		{
-			chkSetESM.Checked = pfms.SetESM;
 			chkSetESS.Checked = pfms.SetESS;
 			chkSetNQM.Checked = pfms.SetNQM;
 			chkSetNQS.Checked = pfms.SetNQS;
@@ -67,6 +66,8 @@ namespace GalbeRia
 			chkSetRTYS.Checked = pfms.SetRTYS;
 			chkSet6ES.Checked = pfms.Set6ES;
 			chkSetCLS.Checked = pfms.SetCLS;
+			// ESM last: the rule that keeps an alert checked must not add it while the others load
+			chkSetESM.Checked = pfms.SetESM;
 			chkColorTabs.Checked = pfms.ColorTabs;
 			chkFlashTabs.Checked = pfms.FlashTabs;
 			chkShow24HourTime.Checked = pfms.Show24HourTime;

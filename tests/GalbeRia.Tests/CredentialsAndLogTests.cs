@@ -33,7 +33,9 @@ namespace GalbeRia.Tests
 
                 Assert.False(credentials.Visible);
                 Assert.Equal("NEW", TestEnv.Get<MainSettings>(main, "settings").Username);
-                Assert.Equal(new[] { "NEW", "PASS" }, File.ReadAllLines(PEAlerts.LoginFile));
+                string[] login = File.ReadAllLines(PEAlerts.LoginFile);
+                Assert.Equal("NEW", login[0]);
+                Assert.Equal("PASS", MainSettings.Unprotect(login[1]));
                 ToolStripStatusLabel connection = TestEnv.Get<ToolStripStatusLabel>(TestEnv.Get<LogForm>(main, "logForm"), "STATUSLABEL2");
                 TestEnv.Pump(() => connection.Text.EndsWith(" connected"));
                 server.Send("ESM", TestEnv.State("7=IN"));

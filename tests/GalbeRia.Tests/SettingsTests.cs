@@ -17,7 +17,11 @@ namespace GalbeRia.Tests
             settings.Serialize(file);
 
             Assert.True(settings.Equals(MainSettings.DeSerialize(file)));
-            Assert.Equal(new[] { "JOHN", "SECRET" }, File.ReadAllLines(PEAlerts.LoginFile));
+            string[] login = File.ReadAllLines(PEAlerts.LoginFile);
+            Assert.Equal("JOHN", login[0]);
+            Assert.NotEqual("SECRET", login[1]);
+            Assert.Equal("SECRET", MainSettings.Unprotect(login[1]));
+            Assert.DoesNotContain("Secret", File.ReadAllText(file));
             MainSettings copy = settings.Clone();
             Assert.True(copy.Equals(settings));
             copy.SetCLS = true;
@@ -25,6 +29,8 @@ namespace GalbeRia.Tests
             Assert.False(settings.Equals(null));
 
             Assert.Null(MainSettings.DeSerialize(Path.Combine(PEAlerts.Folder, "none.xml")));
+            File.WriteAllText(file, "<MainSettings><Password>PASS</Password></MainSettings>");
+            Assert.Equal("PASS", MainSettings.DeSerialize(file).Password);
             File.WriteAllText(file, "<MainSettings><Top>x</Top>");
             Assert.Null(MainSettings.DeSerialize(file));
         }

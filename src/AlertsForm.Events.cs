@@ -9,34 +9,34 @@ namespace GalbeRia
     {
         private void AlertsForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (bp != null)
+            if (speech != null)
             {
-                bp.SpeakAsyncCancelAll();
+                speech.SpeakAsyncCancelAll();
             }
-            if (av != null)
+            if (flashTimer != null)
             {
-                av.Enabled = false;
-                av.Dispose();
+                flashTimer.Enabled = false;
+                flashTimer.Dispose();
             }
-            aw = true;
+            closed = true;
         }
 
-        private void radioGroup2_SelectedIndexChanged(object sender, EventArgs e)
+        private void rgAudio_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!bs)
+            if (!resettingControls)
             {
-                bq.Audio = ek.SelectedIndex == 0 ? true : false;
+                options.Audio = rgAudio.SelectedIndex == 0;
             }
         }
 
         private void fontCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (eo.SelectedIndex >= 0)
+            if (fontCombo.SelectedIndex >= 0)
             {
-                dj.Font = new Font(dj.Font.FontFamily.Name, eo.SelectedIndex + 10);
-                if (!bs)
+                meNotes.Font = new Font(meNotes.Font.FontFamily.Name, fontCombo.SelectedIndex + 10);
+                if (!resettingControls)
                 {
-                    bq.FontSize = eo.SelectedIndex + 10;
+                    options.FontSize = fontCombo.SelectedIndex + 10;
                 }
             }
         }
@@ -50,7 +50,7 @@ namespace GalbeRia
         {
             string skin = "DEFAULT_SKIN_PLACEHOLDER";
 
-            switch (ep.Text)
+            switch (skinCombo.Text)
             {
                 case "SKIN_CAPTION_PLACEHOLDER_1":
                     skin = "SKIN_NAME_PLACEHOLDER_1";
@@ -84,88 +84,88 @@ namespace GalbeRia
                     break;
             }
 
-            this.bv.SetSkin(skin);
+            this.mainForm.SetSkin(skin);
 
-            if (!bs)
+            if (!resettingControls)
             {
-                bq.Skin = ep.Text;
+                options.Skin = skinCombo.Text;
             }
         }
 
         private void SaveControls()
         {
-            bq.FontSize = eo.SelectedIndex + 10;
-            bq.Audio = ek.SelectedIndex == 0 ? true : false;
-            bq.Skin = ep.Text;
-            bq.SendTop = fg.SelectedIndex == 0 ? true : false;
+            options.FontSize = fontCombo.SelectedIndex + 10;
+            options.Audio = rgAudio.SelectedIndex == 0;
+            options.Skin = skinCombo.Text;
+            options.SendTop = rgSendTop.SelectedIndex == 0;
         }
 
         private void ResetControls()
         {
-            bs = true;
+            resettingControls = true;
 
-            for (int i = 0; i < this.ep.Properties.Items.Count; i++)
+            for (int i = 0; i < this.skinCombo.Properties.Items.Count; i++)
             {
-                if (this.ep.Properties.Items[i].ToString() == bq.Skin)
+                if (this.skinCombo.Properties.Items[i].ToString() == options.Skin)
                 {
-                    ep.SelectedIndex = i;
+                    skinCombo.SelectedIndex = i;
                     break;
                 }
             }
-            eo.SelectedIndex = bq.FontSize -10;
-            ek.SelectedIndex = bq.Audio == true ? 0 : 1;
-            fg.SelectedIndex = bq.SendTop == true ? 0 : 1;
-            bs = false;
+            fontCombo.SelectedIndex = options.FontSize -10;
+            rgAudio.SelectedIndex = options.Audio ? 0 : 1;
+            rgSendTop.SelectedIndex = options.SendTop ? 0 : 1;
+            resettingControls = false;
         }
 
         private void radioGroup2_SelectedIndexChanged2(object sender, EventArgs e)
         {
-            if (bs)
+            if (resettingControls)
             {
                 return;
             }
-            bq.Audio = ek.SelectedIndex == 0 ? true : false;
+            options.Audio = rgAudio.SelectedIndex == 0;
         }
 
         private void AlertsForm_Activated(object sender, EventArgs e)
         {
             ApplySkin();
-            bv.NotifyEnterIndex(bw);
+            mainForm.NotifyEnterIndex(tabIndex);
 
-            string station = cg;
-            cg = "STATUS_PLACEHOLDER_1";
-            fu(station);
+            string text1 = status1;
+            status1 = "STATUS_PLACEHOLDER_1";
+            ShowStatus1(text1);
 
-            string train = ch;
-            string on = ci;
-            ch = "STATUS_PLACEHOLDER_2";
-            ci = "STATUS_PLACEHOLDER_3";
-            fv(train, on);
+            string text2a = status2a;
+            string text2b = status2b;
+            status2a = "STATUS_PLACEHOLDER_2";
+            status2b = "STATUS_PLACEHOLDER_3";
+            ShowStatus2(text2a, text2b);
 
-            string dust = cj;
-            cj = "STATUS_PLACEHOLDER_4";
-            fw(dust);
+            string text3 = status3;
+            status3 = "STATUS_PLACEHOLDER_4";
+            ShowStatus3(text3);
         }
 
-        private void radioGroup3_SelectedIndexChanged4(object sender, EventArgs e)
+        private void rgSendTop_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!bs)
+            if (!resettingControls)
             {
-                bq.SendTop = fg.SelectedIndex == 0 ? true : false;
+                options.SendTop = rgSendTop.SelectedIndex == 0;
             }
         }
 
         private void tbTop_SelectedIndexChanged2(object sender, EventArgs e)
         {
-            if (!bs)
+            if (!resettingControls)
             {
-                bq.SendTop = fg.SelectedIndex == 0 ? true : false;
+                options.SendTop = rgSendTop.SelectedIndex == 0;
             }
         }
 
         private bool IsShowing()
         {
-            return bt && this.Visible && this.bv.GetEnterIndex() == bw;
+            return tabEntered && this.Visible && this.mainForm.GetEnterIndex() == tabIndex;
         }
 
         private bool IsFormVisible()
@@ -175,9 +175,9 @@ namespace GalbeRia
 
         private void meNotes_GotFocus(object sender, EventArgs e)
         {
-            this.dj.SelectionStart = 0;
-            this.dj.SelectionLength = 0;
-            this.dj.ScrollToCaret();
+            this.meNotes.SelectionStart = 0;
+            this.meNotes.SelectionLength = 0;
+            this.meNotes.ScrollToCaret();
         }
 
 
@@ -195,30 +195,30 @@ namespace GalbeRia
 
         private void OpenNotes()
         {
-            if (bw == bv.GetEnterIndex() && !bv.IsShowingNotes())
+            if (tabIndex == mainForm.GetEnterIndex() && !mainForm.IsShowingNotes())
             {
-                bv.Expand();
+                mainForm.Expand();
             }
             AreNotesToShow = true;
         }
 
         private void CloseNotes()
         {
-            if (bw == bv.GetEnterIndex() && bv.IsShowingNotes())
+            if (tabIndex == mainForm.GetEnterIndex() && mainForm.IsShowingNotes())
             {
-                bv.Contract();
+                mainForm.Contract();
             }
             AreNotesToShow = false;
         }
 
         private void btnSettings_Click(object sender, EventArgs e)
         {
-            bv.btnSettings_Click(sender, e);
+            mainForm.btnSettings_Click(sender, e);
         }
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            this.bv.HelpClick();
+            this.mainForm.HelpClick();
         }
 
         private void trackBarControl1_Scroll(object sender, EventArgs e)
@@ -232,9 +232,9 @@ namespace GalbeRia
         }
         public void ShowStatus()
         {
-            fu(cg);
-            fv(ch, ci);
-            fw(cj);
+            ShowStatus1(status1);
+            ShowStatus2(status2a, status2b);
+            ShowStatus3(status3);
         }
 
         private void panel3_Paint(object sender, EventArgs e)
@@ -254,14 +254,14 @@ namespace GalbeRia
 
         private void RePosition()
         {
-            fl.Location = new Point(dh.Left - fl.Width, fk.Location.Y + fk.Height / 2 - fl.Height / 2);
+            lblValues7And8.Location = new Point(lblRightAnchor.Left - lblValues7And8.Width, lblRowAnchor.Location.Y + lblRowAnchor.Height / 2 - lblValues7And8.Height / 2);
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && db != null)
+            if (disposing && components != null)
             {
-                db.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -138,15 +138,15 @@ namespace GalbeRia
     delegate void ReasonHandler(string Reason);
     delegate void StateChangedHandler(PEState CurrPEState, PEState LastPEState);
 
-    MainForm bv;
-    MainSettings cb;
-    int bw;
-    TimeZoneInfo cy;
-    AlertOptions bq;
-    SpeechSynthesizer bp = new SpeechSynthesizer();
-    bool aw, bs, bt, AreNotesToShow, flashOn;
-    string ce = "N2";
-    string cg = "", ch = "", ci = "", cj = "";
+    MainForm mainForm;
+    MainSettings settings;
+    int tabIndex;
+    TimeZoneInfo timeZone;
+    AlertOptions options;
+    SpeechSynthesizer speech = new SpeechSynthesizer();
+    bool closed, resettingControls, tabEntered, AreNotesToShow, flashOn;
+    string valueFormat = "N2";
+    string status1 = "", status2a = "", status2b = "", status3 = "";
     PEState lastState = new PEState();
 
     #endregion Local Variables
@@ -154,12 +154,12 @@ namespace GalbeRia
     public AlertsForm(MainForm MainForm, MainSettings MainSettings, int Index, string Channel)
       {
       InitializeComponent();
-      bv = MainForm;
-      cb = MainSettings;
-      bw = Index;
+      mainForm = MainForm;
+      settings = MainSettings;
+      tabIndex = Index;
       this.Channel = Channel;
       ApplySettings();
-      bq = AlertOptions.Load(OptionsFile);
+      options = AlertOptions.Load(OptionsFile);
       ResetControls();
       }
 
@@ -173,7 +173,7 @@ namespace GalbeRia
     // The colour MainForm gives this alert's tab: the flash while flashing, else the state colour when ColorTabs is on
     public Color TabColor
       {
-      get { return flashOn && cb.FlashTabs ? SystemColors.Highlight : cb.ColorTabs ? lastState.StateColor : Color.Empty; }
+      get { return flashOn && settings.FlashTabs ? SystemColors.Highlight : settings.ColorTabs ? lastState.StateColor : Color.Empty; }
       }
 
     // Takes the fields of one STATE line after its channel: PEState's fields in their order, the note entries last
@@ -207,7 +207,7 @@ namespace GalbeRia
       state.Value9 = ParseValue(Fields[22]);
       state.Value10 = ParseValue(Fields[23]);
       state.Text4 = string.Join(Environment.NewLine, Fields.Skip(24));
-      if (aw || state.IsSameAs(lastState))
+      if (closed || state.IsSameAs(lastState))
         return;
       ShowPEState(state, lastState);
       lastState = state.Clone();
@@ -231,14 +231,14 @@ namespace GalbeRia
       {
       if (!IsShowing())
         {
-        if (bq.Audio)
-          bp.SpeakAsync(Reason);
-        if (bq.SendTop)
-          bv.Activate();
-        if (cb.FlashTabs)
-          av.Enabled = true;
+        if (options.Audio)
+          speech.SpeakAsync(Reason);
+        if (options.SendTop)
+          mainForm.Activate();
+        if (settings.FlashTabs)
+          flashTimer.Enabled = true;
         }
-      bv.ColorTab(bw, TabColor);
+      mainForm.ColorTab(tabIndex, TabColor);
       }
 
     // Takes the four texts of one STATUS line after its channel
@@ -249,67 +249,67 @@ namespace GalbeRia
         Invoke(new MethodInvoker(() => SetStatus(a, b, c, d)));
         return;
         }
-      fu(a);
-      fv(b, c);
-      fw(d);
+      ShowStatus1(a);
+      ShowStatus2(b, c);
+      ShowStatus3(d);
       }
 
-    void fu(string Text)
+    void ShowStatus1(string Text)
       {
-      cg = Text;
+      status1 = Text;
       lblStatus1.Text = Text;
       }
 
-    void fv(string Text, string Text2)
+    void ShowStatus2(string Text, string Text2)
       {
-      ch = Text;
-      ci = Text2;
+      status2a = Text;
+      status2b = Text2;
       lblStatus2.Text = Text + " " + Text2;
       }
 
-    void fw(string Text)
+    void ShowStatus3(string Text)
       {
-      cj = Text;
+      status3 = Text;
       lblStatus3.Text = Text;
       }
 
     // A note entry's showTime field: 1 means the entry is shown with its time
-    bool fz(string ShowTime)
+    bool IsTimeShown(string ShowTime)
       {
       return ShowTime == "1";
       }
 
-    void av_Tick(object sender, EventArgs e)
+    void flashTimer_Tick(object sender, EventArgs e)
       {
       flashOn = !flashOn && !IsShowing();
-      av.Enabled = !IsShowing();
-      bv.ColorTab(bw, TabColor);
+      flashTimer.Enabled = !IsShowing();
+      mainForm.ColorTab(tabIndex, TabColor);
       }
 
     // MainForm calls this when the user enters this alert's tab
     public void ActivateTab()
       {
-      bt = true;
+      tabEntered = true;
       AlertsForm_Activated(this, EventArgs.Empty);
       }
 
     // MainForm calls this when settings change: the time zone and time formats take effect at once
     public void ApplySettings()
       {
-      cy = TimeZoneInfo.GetSystemTimeZones().FirstOrDefault(IsConfiguredTimeZone) ?? TimeZoneInfo.Local;
+      timeZone = TimeZoneInfo.GetSystemTimeZones().FirstOrDefault(IsConfiguredTimeZone) ?? TimeZoneInfo.Local;
       ShowPEState(lastState, new PEState());
       }
 
     public void SaveOptions()
       {
       SaveControls();
-      bq.Save(OptionsFile);
+      options.Save(OptionsFile);
       }
 
     //Determines from the Settings, if the time zone is the configured one
     bool IsConfiguredTimeZone(TimeZoneInfo x)
       {
-      return (x.Id == cb.TimeZoneName);
+      return (x.Id == settings.TimeZoneName);
       }
 
     static List <long> savedValues = new List <long>();

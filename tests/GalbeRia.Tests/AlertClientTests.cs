@@ -26,7 +26,7 @@ namespace GalbeRia.Tests
                 server.Send("STATE\tESM\ttrue\tshort");
                 TestEnv.Pump(() => log.GetLogPage("ESM").TextLines.Count == 4);
 
-                Assert.Equal("SHORT", TestEnv.Find<Label>(alerts, "dk").Text);
+                Assert.Equal("SHORT", TestEnv.Find<Label>(alerts, "lblState").Text);
                 Assert.Equal("Open", TestEnv.Find<Label>(alerts, "lblStatus1").Text);
                 Assert.Equal("Vol 12", TestEnv.Find<Label>(alerts, "lblStatus2").Text);
                 Assert.Single(log.GetLogPage("NQM").TextLines);

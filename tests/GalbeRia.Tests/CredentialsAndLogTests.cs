@@ -39,7 +39,7 @@ namespace GalbeRia.Tests
                 ToolStripStatusLabel connection = TestEnv.Get<ToolStripStatusLabel>(TestEnv.Get<LogForm>(main, "logForm"), "STATUSLABEL2");
                 TestEnv.Pump(() => connection.Text.EndsWith(" connected"));
                 server.Send("ESM", TestEnv.State("7=IN"));
-                TestEnv.Pump(() => TestEnv.Find<Label>(main.GetAlertsForm("ESM"), "dk").Text == "IN");
+                TestEnv.Pump(() => TestEnv.Find<Label>(main.GetAlertsForm("ESM"), "lblState").Text == "IN");
                 main.Close();
             }
         }

@@ -47,11 +47,11 @@ namespace GalbeRia.Tests
                 AlertsForm alerts = main.GetAlertsForm("ESM");
                 TestEnv.Pump(() => TestEnv.Get<CredentialsForm>(main, "credentialsForm").Visible);
                 alerts.SetPEState(TestEnv.State("4=2026-12-14 15:30:05"));
-                Assert.Equal("3:30:05 pm", TestEnv.Find<Label>(alerts, "eb").Text);
+                Assert.Equal("3:30:05 pm", TestEnv.Find<Label>(alerts, "lblStateTime").Text);
 
                 settings.Show24HourTime = true;
                 main.CheckNeedsRestart();
-                Assert.Equal("15:30:05", TestEnv.Find<Label>(alerts, "eb").Text);
+                Assert.Equal("15:30:05", TestEnv.Find<Label>(alerts, "lblStateTime").Text);
                 Assert.False(restart.Visible);
                 Assert.False(tabs.Visible);
 

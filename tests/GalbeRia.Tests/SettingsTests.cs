@@ -73,7 +73,7 @@ namespace GalbeRia.Tests
 
             AlertsForm alerts = main.GetAlertsForm("ESM");
             alerts.SetPEState(TestEnv.State(@"24=1\14-12-2026 15:30:05\1\Entered"));
-            Assert.Equal("00:30:05@Entered", TestEnv.Find<TextBox>(alerts, "dj").Text);
+            Assert.Equal("00:30:05@Entered", TestEnv.Find<TextBox>(alerts, "meNotes").Text);
             Assert.Equal("Asia/Tokyo", MainSettings.DeSerialize(PEAlerts.SettingsFile).TimeZoneName);
 
             zones.SelectedIndex = zones.FindStringExact("UTC");

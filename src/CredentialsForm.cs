@@ -34,9 +34,9 @@ namespace GalbeRia
 
 		private FlowLayoutPanel TopButtonRow;
 
-		private Button btnSubmit;
+		private Button btnRetryLogin;
 
-		private Button btnCancel;
+		private Button btnSaveCredentials;
 
 		private FlowLayoutPanel BottomButtonRow;
 
@@ -88,17 +88,17 @@ namespace GalbeRia
 
 		private void ValidateForm()
 		{
-			bool flag = false;
+			bool changed = false;
 			if (mainSettings.Username != txtUsername.Text.Trim().ToUpper())
 			{
-				flag = true;
+				changed = true;
 			}
 			if (mainSettings.Password != txtPass.Text.Trim().ToUpper())
 			{
-				flag = true;
+				changed = true;
 			}
 			btnExit.Enabled = true;
-			btnRetry.Enabled = flag;
+			btnRetry.Enabled = changed;
 		}
 
 		public void InvokeShow(string UnauthorizedMessage)
@@ -112,8 +112,8 @@ namespace GalbeRia
 				bool saveVisible = !retryVisible;
 				bool offlineVisible = true;
 				TopButtonRow.Visible = retryVisible | saveVisible | offlineVisible;
-				btnSubmit.Visible = retryVisible;
-				btnCancel.Visible = saveVisible;
+				btnRetryLogin.Visible = retryVisible;
+				btnSaveCredentials.Visible = saveVisible;
 				btnOffline.Visible = offlineVisible;
 				PerformLayout();
 				Location = new Point(mainForm.Location.X + mainForm.Width / 2 - ClientSize.Width / 2, mainForm.Location.Y + mainForm.Height / 2 - ClientSize.Height / 2);
@@ -132,12 +132,12 @@ namespace GalbeRia
 			ValidateForm();
 		}
 
-		private void btnCancel_Click(object sender, EventArgs e)
+		private void btnSaveCredentials_Click(object sender, EventArgs e)
 		{
 			picBoxCallaRio.Focus();
 		}
 
-		private void EventHandlerForButton(object sender, EventArgs e)
+		private void btnExit_Click(object sender, EventArgs e)
 		{
 			Hide();
 			if (lblError.ForeColor == Color.Red && lblError.Text != "" && lblError.Text != "Connection Unauthorized. Please check your credentials.")
@@ -146,7 +146,7 @@ namespace GalbeRia
 			}
 		}
 
-		private void btnSubmit_Click(object sender, EventArgs e)
+		private void btnRetry_Click(object sender, EventArgs e)
 		{
 			SaveFromForm();
 			mainSettings.Serialize(MyFilename);
@@ -155,7 +155,7 @@ namespace GalbeRia
 			mainForm.CheckNeedsRestart();
 		}
 
-		private void lblAuthorized_Click(object sender, EventArgs e)
+		private void picBoxCallaRio_Click(object sender, EventArgs e)
 		{
 			picBoxCallaRio.Focus();
 		}
@@ -165,7 +165,7 @@ namespace GalbeRia
 			picBoxCallaRio.Focus();
 		}
 
-		private void RetryButton_Click(object sender, EventArgs e)
+		private void btnRetryLogin_Click(object sender, EventArgs e)
 		{
 			picBoxCallaRio.Focus();
 		}
@@ -184,8 +184,8 @@ namespace GalbeRia
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(CredentialsForm));
 			this.TblLayout = new TableLayoutPanel();
 			this.TopButtonRow = new FlowLayoutPanel();
-			this.btnSubmit = new Button();
-			this.btnCancel = new Button();
+			this.btnRetryLogin = new Button();
+			this.btnSaveCredentials = new Button();
 			this.btnOffline = new Button();
 			this.lblError = new Label();
 			this.groupBox1 = new GroupControl();
@@ -235,39 +235,39 @@ namespace GalbeRia
 			this.TopButtonRow.Anchor = AnchorStyles.Top;
 			this.TopButtonRow.AutoSize = true;
 			this.TopButtonRow.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-			this.TopButtonRow.Controls.Add(this.btnSubmit);
-			this.TopButtonRow.Controls.Add(this.btnCancel);
+			this.TopButtonRow.Controls.Add(this.btnRetryLogin);
+			this.TopButtonRow.Controls.Add(this.btnSaveCredentials);
 			this.TopButtonRow.Controls.Add(this.btnOffline);
 			this.TopButtonRow.Location = new Point(6, 261);
 			this.TopButtonRow.Name = "TopButtonRow";
 			this.TopButtonRow.Size = new Size(319, 58);
 			this.TopButtonRow.TabIndex = 11;
 			// 
-			// btnSubmit
+			// btnRetryLogin
 			// 
-			this.btnSubmit.AutoSize = true;
-			this.btnSubmit.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-			this.btnSubmit.Location = new Point(3, 3);
-			this.btnSubmit.Name = "btnSubmit";
-			this.btnSubmit.Size = new Size(152, 23);
-			this.btnSubmit.TabIndex = 8;
-			this.btnSubmit.Text = "Retry Login";
-			this.btnSubmit.UseVisualStyleBackColor = true;
-			this.btnSubmit.Visible = false;
-			this.btnSubmit.Click += new EventHandler(this.RetryButton_Click);
+			this.btnRetryLogin.AutoSize = true;
+			this.btnRetryLogin.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+			this.btnRetryLogin.Location = new Point(3, 3);
+			this.btnRetryLogin.Name = "btnRetryLogin";
+			this.btnRetryLogin.Size = new Size(152, 23);
+			this.btnRetryLogin.TabIndex = 8;
+			this.btnRetryLogin.Text = "Retry Login";
+			this.btnRetryLogin.UseVisualStyleBackColor = true;
+			this.btnRetryLogin.Visible = false;
+			this.btnRetryLogin.Click += new EventHandler(this.btnRetryLogin_Click);
 			// 
-			// btnCancel
+			// btnSaveCredentials
 			// 
-			this.btnCancel.AutoSize = true;
-			this.btnCancel.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-			this.btnCancel.Location = new Point(161, 3);
-			this.btnCancel.Name = "btnCancel";
-			this.btnCancel.Size = new Size(155, 23);
-			this.btnCancel.TabIndex = 7;
-			this.btnCancel.Text = "Save Credentials";
-			this.btnCancel.UseVisualStyleBackColor = true;
-			this.btnCancel.Visible = false;
-			this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+			this.btnSaveCredentials.AutoSize = true;
+			this.btnSaveCredentials.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+			this.btnSaveCredentials.Location = new Point(161, 3);
+			this.btnSaveCredentials.Name = "btnSaveCredentials";
+			this.btnSaveCredentials.Size = new Size(155, 23);
+			this.btnSaveCredentials.TabIndex = 7;
+			this.btnSaveCredentials.Text = "Save Credentials";
+			this.btnSaveCredentials.UseVisualStyleBackColor = true;
+			this.btnSaveCredentials.Visible = false;
+			this.btnSaveCredentials.Click += new EventHandler(this.btnSaveCredentials_Click);
 			// 
 			// btnOffline
 			// 
@@ -349,7 +349,7 @@ namespace GalbeRia
 			this.picBoxCallaRio.Size = new Size(292, 46);
 			this.picBoxCallaRio.TabIndex = 6;
 			this.picBoxCallaRio.TabStop = false;
-			this.picBoxCallaRio.Click += new EventHandler(this.lblAuthorized_Click);
+			this.picBoxCallaRio.Click += new EventHandler(this.picBoxCallaRio_Click);
 			// 
 			// BottomButtonRow
 			// 
@@ -374,7 +374,7 @@ namespace GalbeRia
 			this.btnExit.TabIndex = 6;
 			this.btnExit.Text = "Exit";
 			this.btnExit.UseVisualStyleBackColor = true;
-			this.btnExit.Click += new EventHandler(this.EventHandlerForButton);
+			this.btnExit.Click += new EventHandler(this.btnExit_Click);
 			// 
 			// btnRetry
 			// 
@@ -386,7 +386,7 @@ namespace GalbeRia
 			this.btnRetry.TabIndex = 5;
 			this.btnRetry.Text = "Retry";
 			this.btnRetry.UseVisualStyleBackColor = true;
-			this.btnRetry.Click += new EventHandler(this.btnSubmit_Click);
+			this.btnRetry.Click += new EventHandler(this.btnRetry_Click);
 			// 
 			// CredentialsForm
 			// 

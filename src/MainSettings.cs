@@ -278,8 +278,7 @@ namespace GalbeRia
         public MainSettings Clone()
         {
             //do a shallow copy of this object
-            MainSettings s = (MainSettings) this.MemberwiseClone();
-            return s;
+            return (MainSettings)this.MemberwiseClone();
         }
         #endregion
     }

@@ -24,10 +24,9 @@ namespace GalbeRia
 
 			InitializeComponent();
 
-			var SystemTimezoneDisplayNames = TimeZoneInfo.GetSystemTimeZones();
 			// the zone's Id is what the settings keep and AlertsForm looks for
 			cmbTimeZone.DisplayMember = "Id";
-			cmbTimeZone.DataSource = SystemTimezoneDisplayNames;
+			cmbTimeZone.DataSource = TimeZoneInfo.GetSystemTimeZones();
 
 			LoadToForm();
 		}
@@ -119,7 +118,7 @@ namespace GalbeRia
 			this.Hide();
 		}
 
-		private bool CheckIfControlAlert()
+		private bool IsAnyAlertChecked()
 		{
 			if (chkSetYMS.Checked)
 				return true;
@@ -146,7 +145,7 @@ namespace GalbeRia
 
 		private void RedetermineIfNeedsApply()
 		{
-			if (CheckIfControlAlert())
+			if (IsAnyAlertChecked())
 			{
 				lblPleaseRestart.Visible = false;
 			}
@@ -226,7 +225,7 @@ namespace GalbeRia
 
 		private void pbIcon_Click(object sender, EventArgs e)
 		{
-			GalbeRia.Classes.StaticClass.LoadWebpage("");
+			StaticClass.LoadWebpage("");
 		}
 
 		private void chkColorTabs_CheckedChanged(object sender, EventArgs e)
